@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class SpriteAnimation_1 : MonoBehaviour
 {
+    public System.Collections.Generic.List<Sprite> sprite;
+    public float speed;
+    public int current_index;
+
     public SpriteAnimation_1()
     {
         this.speed = 0.01f;

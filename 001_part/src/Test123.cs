@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class Test123 : MonoBehaviour
 {
+    public float shootAngle;
+    public GameObject cannonball;
+    public Transform myTarget;
+
     public Test123()
     {
         this.shootAngle = 30;
