@@ -20,5 +20,5 @@ while (Console.ReadLine() is string line)
 {
 	Application.PlayFrame(line);
 	Console.WriteLine(string.Join("; ", from o in GameObject.scene from c in o.components from f in c.GetType().GetFields()
-		where f.GetValue(c) is ValueType or string select $"{f.Name}: {f.GetValue(c)}"));
+		let v = f.GetValue(c) where v is ValueType or string select $"{f.Name}: {v}"));
 }
