@@ -33,7 +33,7 @@ public partial class Test123 : MonoBehaviour
     {
         if (Input.GetKeyDown("b"))
         {
-            GameObject myClone = (GameObject)GameObject.Instantiate(this.cannonball, this.transform.position,
+            GameObject myClone = GameObject.Instantiate(this.cannonball, this.transform.position,
                 Quaternion.identity);
             myClone.GetComponent<Rigidbody>().velocity = BallisticVel(this.myTarget, this.shootAngle);
             UnityEngine.Object.Destroy(myClone, 10);

@@ -21,11 +21,11 @@ public static class Physics { public static Vector3 gravity = new(0, -9.81f, 0);
 
 public class Object
 {
-	public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+	public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
 	{
 		var copy = new GameObject();
 		copy.transform.position = position;
-		foreach (var c in ((GameObject)original).components.Skip(1)) copy.Add((Component)c.MemberwiseClone());
+		foreach (var c in original.components.Skip(1)) copy.Add((Component)c.MemberwiseClone());
 		return copy;
 	}
 	public static void Destroy(Object obj, float t) { }
